@@ -1,0 +1,69 @@
+using UnityEngine;
+
+public class ApplyDam : MonoBehaviour {
+
+	GameObject EnemyHealthBar;
+	[Range(1, 1000)]
+	public int EnemyHealth;
+	public GameObject[] Collectibles;
+	public GameObject parts;
+
+	public GameObject Healthbar;
+	public UnityEngine.UI.Image heathvalue;
+	private FingerMoveCsharp dessound;
+
+	bool Magnetyes = true;
+
+	public void ApplyDamage(int amount)
+	{
+		Healthbar.SetActive(true);
+
+		int startHealth = EnemyHealth;
+		EnemyHealth = EnemyHealth - amount;
+		// Ratio is against health before this hit, not a maximum: 100 health taking 40 damage
+		// gives 60/100 = 0.6.
+		float valor = (float)EnemyHealth / (float)startHealth;
+		heathvalue.fillAmount = valor;
+
+		if(EnemyHealth <= 0)
+		{
+			GameObject go = GameObject.Find("Kill_Score");
+			KillScore killScore = go.GetComponent<KillScore>();
+			killScore.setTrue();
+			Destroy();
+		}
+	}
+
+
+
+	public void start()
+	{
+	}
+
+	public void IncreaseDam(int f)
+	{
+		EnemyHealth = EnemyHealth + f;
+	}
+
+	public void Destroy()
+	{
+		// Integer Random.Range excludes the upper bound, so every collectible index can be picked.
+		int Coinrand = Random.Range(0,Collectibles.Length);
+		GameObject LootDrop = Instantiate(Collectibles[Coinrand], transform.position, Collectibles[Coinrand].transform.rotation) as GameObject;
+
+
+
+
+		Instantiate (parts, transform.position, transform.rotation );
+
+		// GetInt returns 0 when the key is unset, so the first kill saves 1.
+		int killEnemy = UnityEngine.PlayerPrefs.GetInt ("AC_Kill");
+		killEnemy++;
+		UnityEngine.PlayerPrefs.SetInt("AC_Kill", killEnemy);
+
+		Destroy (gameObject);
+		Destroy(EnemyHealthBar);	
+
+	}
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// No behaviour yet.
+/// </summary>
+public class PlaneLevel : MonoBehaviour 
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members and adds nothing beyond MonoBehaviour.
+/// </summary>
+public class SaveSelf : MonoBehaviour {
+}
