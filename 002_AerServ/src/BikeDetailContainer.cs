@@ -114,20 +114,19 @@ public class BikeDetailContainer : MonoBehaviour {
 
 	public void ArmomrUP(){
 
-		// Post-increment passes the value before the upgrade to the handler.
-		int N = this.Armour++;
+		int N = ++this.Armour;
 		OBJ.GetComponent<Plane_Handler> ().ArmourUP (transform.name, N);
 	}
 
 	public void MainGunUP(){
 		
-		int N = this.MainGun++;
+		int N = ++this.MainGun;
 		OBJ.GetComponent<Plane_Handler> ().MainGunUP (transform.name, N);
 	}
 
 	public void SideGunUP(){
 		
-		int N = this.SideGun++;
+		int N = ++this.SideGun;
 		OBJ.GetComponent<Plane_Handler> ().SideGunUP (transform.name, N);
 	}
 

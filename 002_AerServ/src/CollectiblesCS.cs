@@ -158,7 +158,8 @@ public class CollectiblesCS : MonoBehaviour {
         }
         if(collision.gameObject.tag == "Speed")
         {
-            
+            SpeedCount += 1;
+            PlayerPrefs.SetInt("SpeedCount", SpeedCount);
             // Started by name so the 4-second boost runs as a coroutine; another pickup in that
             // window starts a second run that ends the boost at its own time.
             StartCoroutine("Speed_Boost");

@@ -9,6 +9,10 @@ using Newtonsoft.Json;
 public class Plane_Handler : MonoBehaviour {
 	public List<Plane_Detail> bikedetails = new List<Plane_Detail>();
 
+	void Awake() {
+		GetState ();
+	}
+
 	/// <summary>
 	/// Returns every record with this Name, or an empty list when none match.
 	/// </summary>

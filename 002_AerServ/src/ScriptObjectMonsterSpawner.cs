@@ -56,7 +56,7 @@ public class ScriptObjectMonsterSpawner : MonoBehaviour {
 		// A car spawns only when the randomly picked lane holds fewer than carlimit children.
 		if(Lanes[LaneIndex].transform.childCount < carlimit) {
 			abc = (GameObject)Instantiate(monster[monsterint], currentPoint.transform.position,currentPoint.transform.rotation );
-			abc.transform.parent = Lanes[index].transform;
+			abc.transform.parent = Lanes[LaneIndex].transform;
 			// Speed depends on spawn point index 0 to 3. Any other index keeps the prefab's speed.
 			if (index == 0) {
 				abc.GetComponent<EnemyCarSpeed> ().speed = 200.0f;
