@@ -7,6 +7,7 @@ public class Enablemotion : MonoBehaviour {
 	}
 	void EnableMotion()
 	{
+	this.transform.parent.gameObject.GetComponent<AmplifyMotionEffect>().enabled=true;
 	}
 	/// <summary>
 	/// Turning this off also switches off the motion effect on the parent.

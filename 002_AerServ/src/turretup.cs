@@ -38,7 +38,7 @@ private int tmax;
 					
 			ShipLevel=PlayerPrefs.GetInt("PlaneLevel");
 			
-					// Caps by tier are 0→3, 1–2→5, 3–4→6 and 5→8, and the number of power bars
+					// Caps by tier are 0→3, 1–2→5, 3–4→6, 5→8 and 6→11, and the number of power bars
 					// shown equals the cap.
 					if(ShipLevel==0){
 						tglvl=Mathf.Clamp(tglvl,0,3);					
@@ -79,7 +79,7 @@ private int tmax;
 							powerbar[i].SetActive(true);
 							}
 						}
-					if(ShipLevel==10){
+					if(ShipLevel==6){
 						tglvl=Mathf.Clamp(tglvl,0,11);						
 							for(int i=0;i<=10;i++){
 							powerbar[i].SetActive(true);
