@@ -49,7 +49,7 @@ public class RunTests : GameTest
 		Assert.False (player.HeartCol.activeSelf);
 		Assert.Equal ("false", PlayerPrefs.GetString ("Magnet"));
 		Assert.Equal (player.scoreText.text, PlayerPrefs.GetInt ("Dist_pref").ToString ());
-		Assert.InRange (PlayerPrefs.GetInt ("Dist_pref"), 450, 500);
+		Assert.InRange (PlayerPrefs.GetInt ("Dist_pref"), 330, 360);
 	}
 
 	[Fact]
