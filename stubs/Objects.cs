@@ -210,10 +210,7 @@ namespace UnityEngine
 
 		public void StartCoroutine (string methodName)
 		{
-			if (!gameObject.activeInHierarchy)
-				Engine.StartRoutine (this, null);
-			else if (Engine.Send (this, methodName) is IEnumerator routine)
-				Engine.StartRoutine (this, routine);
+			Engine.StartRoutine (this, (IEnumerator)Engine.Send (this, methodName));
 		}
 
 		public static void print (object message)
