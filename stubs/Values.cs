@@ -173,7 +173,7 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
-		public static int GetInt (string key) { return values.TryGetValue (key, out object v) && v is int i ? i : 0; }
+		public static int GetInt (string key, int defaultValue = 0) { return values.TryGetValue (key, out object v) && v is int i ? i : defaultValue; }
 		public static float GetFloat (string key) { return values.TryGetValue (key, out object v) && v is float f ? f : 0f; }
 		public static string GetString (string key) { return values.TryGetValue (key, out object v) && v is string s ? s : ""; }
 		public static void SetInt (string key, int value) { values [key] = value; }

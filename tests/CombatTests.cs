@@ -76,6 +76,17 @@ public class CombatTests : GameTest
 		Assert.Equal (2, GameObject.FindGameObjectsWithTag ("Bullet").Length);
 		Engine.Run (0.1f);
 		Assert.Equal (4, GameObject.FindGameObjectsWithTag ("Bullet").Length);
+
+		// Level 12 is capped at 10 before the index is worked out: Bike2 fires Bullet[10].
+		PlayerPrefs.SetInt ("SideGunLevelInt", 12);
+		ShootSideGuns top = Add<ShootSideGuns> ();
+		top.sideGuns = guns.sideGuns;
+		top.Bullet = new GameObject[13];
+		System.Array.Fill (top.Bullet, guns.Bullet [1]);
+		top.Bullet [10] = Prefab ("Capped", "Capped");
+		top.Bullet [10].AddComponent<Rigidbody> ();
+		Engine.Run (0.05f);
+		Assert.Equal (2, GameObject.FindGameObjectsWithTag ("Capped").Length);
 	}
 
 	static GameObject Bullet (GameObject target, string damage)

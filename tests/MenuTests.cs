@@ -243,6 +243,12 @@ public class MenuTests : GameTest
 		Assert.Equal (100f, achievement.slider.maxValue);
 		Assert.False (achievement.thisbtn.interactable);
 		Assert.False (achievement.GetCoins.activeSelf);
+
+		// The second claim in the same screen: base × 3, not the raised goal × 3.
+		achievement.GetAchievementBonus ();
+		Assert.Equal (310, PlayerPrefs.GetInt ("MainCoins"));
+		Assert.Equal ("0/150", achievement.TargetVal.text);
+		Assert.Equal (150f, achievement.slider.maxValue);
 	}
 
 	[Fact]

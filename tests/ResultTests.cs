@@ -73,7 +73,12 @@ public class ResultTests : GameTest
 		Assert.Equal (5, PlayerPrefs.GetInt ("FinalLevel"));
 		Assert.Equal (0.5f, results.scvalue, 4);
 
-		PlayerPrefs.SetInt ("Targetvalue", 100000);
+		// Nothing saved: the target is the default 100000, so 95800 stays level 5.
+		results.TotalScore = 95800;
+		results.CheckResult ();
+		Assert.Equal (5, results.LevelInt);
+		Assert.Equal (0.16f, results.scvalue, 4);
+		Assert.False (PlayerPrefs.HasKey ("Targetvalue"));
 		results.TotalScore = 100000;
 		results.CheckResult ();
 		Assert.Equal (6, results.LevelInt);

@@ -159,7 +159,7 @@ public class FinalRe : MonoBehaviour
 			scvalue = 1 - dval;
 			LevelInt = 5;
 		}
-		TargetValue = PlayerPrefs.GetInt("Targetvalue");
+		TargetValue = PlayerPrefs.GetInt("Targetvalue", TargetValue);
 		Debug.Log($"{TargetValue}");
 		if (95000 <= TotalScore)
 		{

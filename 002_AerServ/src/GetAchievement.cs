@@ -43,6 +43,8 @@ public class GetAchievement : MonoBehaviour {
 	/// </summary>
 	public void GetAchievementBonus(){
 		/*Main Coin +100*clickCount*/
+		// Back to the base goal: Start raises it again by the new claim count.
+		TargetValue = TargetValue / (clickcount + 1);
 		clickcount++;
 		// Progress resets so the next, larger goal counts from zero.
 		PlayerPrefs.DeleteKey(PlayerPrefName);

@@ -18,6 +18,10 @@ public class ShootSideGuns : MonoBehaviour {
 	void Start () {
 		
 		SideGunsLevel = PlayerPrefs.GetInt ("SideGunLevelInt");
+		if(SideGunsLevel > 10)
+		{
+			SideGunsLevel  = 10;
+		}
 		string Bike = PlayerPrefs.GetString ("BikeName");
 		Debug.Log (Bike);
 		// Trim strips those letters from both ends, so "Bike3" parses as 3.
@@ -98,11 +102,6 @@ public class ShootSideGuns : MonoBehaviour {
 		
 		right.Normalize ();
 		left.Normalize ();
-		
-		if(SideGunsLevel > 10)
-		{
-			SideGunsLevel  = 10;
-		}
 		
 		GameObject BulletInstantiated1 = (GameObject) Instantiate(Bullet[sidegunval],sideGuns[1].transform.position,sideGuns[1].transform.rotation);
 		
