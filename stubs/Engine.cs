@@ -191,10 +191,11 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Physics messages reach every awake script of an active object, enabled or not.</summary>
 		static void SendToObject (GameObject gameObject, string name, object argument)
 		{
 			foreach (Component component in gameObject.components.ToArray ())
-				if (component is MonoBehaviour script && script.live)
+				if (component is MonoBehaviour script && script.awake && InScene (gameObject) && gameObject.activeInHierarchy)
 					Send (script, name, argument);
 		}
 

@@ -203,6 +203,20 @@ public class CombatTests : GameTest
 		Assert.Empty (GameObject.FindGameObjectsWithTag ("EnemyBullet"));
 		Engine.Run (0.2f);
 		Assert.Single (GameObject.FindGameObjectsWithTag ("EnemyBullet"));
+
+		// A switched-off gun that touches an "ActiveFire" collider is switched on, then fires.
+		Engine.Reset ();
+		GameObject gun = Box ("Enemy gun", Vector3.zero, body: true);
+		EnemyFire dormant = gun.AddComponent<EnemyFire> ();
+		dormant.enabled = false;
+		dormant.MainGun = Make ("Gun", gun);
+		dormant.newBullet = Prefab ("Shot", "EnemyBullet");
+		dormant.newBullet.AddComponent<Rigidbody> ();
+		Box ("Switch", Vector3.zero, "ActiveFire");
+		Engine.Frame ();
+		Assert.True (dormant.enabled);
+		Engine.Run (1.05f);
+		Assert.Single (GameObject.FindGameObjectsWithTag ("EnemyBullet"));
 	}
 
 	[Fact]
