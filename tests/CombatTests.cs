@@ -65,6 +65,7 @@ public class CombatTests : GameTest
 		ShootSideGuns guns = Add<ShootSideGuns> ();
 		guns.sideGuns = new[] { Make ("Left").transform, Make ("Right").transform };
 		guns.Bullet = new[] { Prefab ("Weak", "Weak"), Prefab ("Bullet", "Bullet") };
+		guns.Bullet [0].AddComponent<Rigidbody> ();
 		guns.Bullet [1].AddComponent<Rigidbody> ();
 		Engine.Frame ();
 		Input.touches = new[] { new Touch () };
@@ -87,6 +88,15 @@ public class CombatTests : GameTest
 		top.Bullet [10].AddComponent<Rigidbody> ();
 		Engine.Run (0.05f);
 		Assert.Equal (2, GameObject.FindGameObjectsWithTag ("Capped").Length);
+
+		// Bike1 below level 2 fires the first bullet.
+		PlayerPrefs.SetString ("BikeName", "Bike1");
+		PlayerPrefs.SetInt ("SideGunLevelInt", 0);
+		ShootSideGuns first = Add<ShootSideGuns> ();
+		first.sideGuns = guns.sideGuns;
+		first.Bullet = guns.Bullet;
+		Engine.Run (0.05f);
+		Assert.Equal (2, GameObject.FindGameObjectsWithTag ("Weak").Length);
 	}
 
 	static GameObject Bullet (GameObject target, string damage)
@@ -116,8 +126,11 @@ public class CombatTests : GameTest
 		Assert.Equal (0.6f, health.heathvalue.fillAmount);
 		Assert.True (health.Healthbar.activeSelf);
 		Assert.Empty (GameObject.FindGameObjectsWithTag ("Bullet"));
+		Bullet (enemy, "20");
+		Engine.Frame ();
+		Assert.Equal (0.4f, health.heathvalue.fillAmount);
 
-		Bullet (enemy, "60");
+		Bullet (enemy, "40");
 		Engine.Frame ();
 		Assert.Equal (50, PlayerPrefs.GetInt ("FileKillScore"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("AC_Kill"));

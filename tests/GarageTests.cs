@@ -128,14 +128,22 @@ public class GarageTests : GameTest
 		Engine.Frame ();
 		Assert.True (child.Biker2.activeSelf && !child.Biker1.activeSelf);
 		Assert.Same (look.BikeMat [1], look.renderer.material);
+
+		PlayerPrefs.SetString ("SelectedBiker", "Biker 10");
+		getBikerText tenth = Add<getBikerText> ();
+		tenth.gameObject.AddComponent<Renderer> ();
+		tenth.BikeMat = new Material[10];
+		tenth.BikeMat [9] = new Material ();
+		Engine.Frame ();
+		Assert.Same (tenth.BikeMat [9], tenth.renderer.material);
 	}
 
 	[Fact]
-	public void RiderPriceMustBeExceededAndBrowsingShowsEachRidersState ()
+	public void RiderNeedsTheFullPriceAndBrowsingShowsEachRidersState ()
 	{
-		BikerChange riders = Riders (630);
+		BikerChange riders = Riders (629);
 		riders.BuyBtn ();
-		Assert.Equal (630, PlayerPrefs.GetInt ("MainCoins"));
+		Assert.Equal (629, PlayerPrefs.GetInt ("MainCoins"));
 		Assert.True (riders.Buy_select [0].activeSelf);
 
 		PlayerPrefs.SetString ("BikerNameBiker 03", "Biker 03true");
@@ -187,6 +195,8 @@ public class GarageTests : GameTest
 		Assert.Equal (400, PlayerPrefs.GetInt ("MainCoins"));
 		Assert.Equal ("0A3", PlayerPrefs.GetString ("AgPlaneStates"));
 		Assert.True (armour.newscoreP [3].activeSelf && !armour.newscoreP [4].activeSelf);
+		// Built again, the screen prices the next level from the saved one.
+		Assert.Equal ("400", Armour (0, 400).Abuyvals.text);
 	}
 
 	[Fact]
@@ -215,6 +225,7 @@ public class GarageTests : GameTest
 		turret.TurGunUPGrade ();
 		Assert.Equal (3900, PlayerPrefs.GetInt ("MainCoins"));
 		Assert.Equal ("6R11", PlayerPrefs.GetString ("RgPlaneStates"));
+		Assert.Equal (11, PlayerPrefs.GetInt ("TurretGunLevelInt"));
 	}
 
 	[Fact]

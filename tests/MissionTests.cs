@@ -27,13 +27,15 @@ public class MissionTests : GameTest
 
 		PlayerPrefs.SetInt ("Dist_pref", 150);
 		Engine.Frame ();
-		Assert.False (distance.gameObject.activeSelf);
 		Assert.True (distance.image.activeSelf);
 		Assert.Equal ("Task 1 done", distance.Taskdetail.text);
+		// The popup shows for 5 seconds, then it and the task hide.
+		Engine.Run (5.1f);
+		Assert.False (distance.image.activeSelf || distance.gameObject.activeSelf);
 		Assert.Equal (0, PlayerPrefs.GetInt ("Mission_cmp"));
 
 		PlayerPrefs.SetInt ("CoinCount", 5);
-		Engine.Frame ();
+		Engine.Run (5.1f);
 		Assert.Equal ("true", PlayerPrefs.GetString ("Mission 3Task 2status"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("Mission_cmp"));
 
@@ -54,11 +56,11 @@ public class MissionTests : GameTest
 		kills.Getkill = 2;
 		PlayerPrefs.SetInt ("FileKillScore", 99);
 		Engine.Run (0.5f);
-		Assert.False (free.gameObject.activeSelf);
-		Assert.True (kills.gameObject.activeSelf);
+		Assert.Equal ("true", PlayerPrefs.GetString ("Mission 1Task 1status"));
+		Assert.Equal ("false", PlayerPrefs.GetString ("Mission 1Task 2status"));
 		PlayerPrefs.SetInt ("FileKillScore", 100);
 		Engine.Frame ();
-		Assert.False (kills.gameObject.activeSelf);
+		Assert.Equal ("true", PlayerPrefs.GetString ("Mission 1Task 2status"));
 	}
 
 	[Fact]
@@ -103,12 +105,8 @@ public class MissionTests : GameTest
 		Assert.False (Notices ().Mission_Done_panel.activeSelf);
 	}
 
-	[Fact]
-	public void MissionTextsShowTheTasksAndMoveOnWhenBothAreDone ()
+	static missiontexts Texts ()
 	{
-		PlayerPrefs.SetInt ("MainCoins", 120);
-		PlayerPrefs.SetInt ("MissionVal", 1);
-		PlayerPrefs.SetInt ("Mission_cmp", 2);
 		missiontexts texts = Add<missiontexts> ();
 		texts.TaskOne = Label ();
 		texts.TaskTwo = Label ();
@@ -117,6 +115,16 @@ public class MissionTests : GameTest
 		texts.MissionTitle = Label ();
 		texts.Task1Image = Hidden (1) [0];
 		texts.Task2Image = Hidden (1) [0];
+		return texts;
+	}
+
+	[Fact]
+	public void MissionTextsShowTheTasksAndMoveOnWhenBothAreDone ()
+	{
+		PlayerPrefs.SetInt ("MainCoins", 120);
+		PlayerPrefs.SetInt ("MissionVal", 1);
+		PlayerPrefs.SetInt ("Mission_cmp", 2);
+		missiontexts texts = Texts ();
 		PlayerPrefs.SetString ("Mission 1Task 1status", "true");
 		Engine.Frame ();
 		Assert.Equal ("Assignment# 1", texts.MissionTitle.text);
@@ -132,10 +140,18 @@ public class MissionTests : GameTest
 		Assert.False (texts.Task1Image.activeSelf);
 		Engine.Frame ();
 		Assert.Equal ("Collect 30 Coins", texts.TaskOne.text);
+
+		// The last mission moves on once: no mission 51 reads its statuses.
+		PlayerPrefs.SetInt ("MissionVal", 50);
+		PlayerPrefs.SetString ("Mission 50Task 1status", "true");
+		PlayerPrefs.SetString ("Mission 50Task 2status", "true");
+		Texts ();
+		Engine.Run (0.1f);
+		Assert.Equal (51, PlayerPrefs.GetInt ("MissionVal"));
 	}
 
 	[Fact]
-	public void MissionTaskAdvancesAtFiveHundredKillsAndMissionsReadsIt ()
+	public void MissionTaskAdvancesOnceWhenKillsReachFiveHundredAndMissionsReadsIt ()
 	{
 		GameObject board = Make ("Missions");
 		MissionTask task = board.AddComponent<MissionTask> ();
@@ -145,10 +161,10 @@ public class MissionTests : GameTest
 		PlayerPrefs.SetInt ("FileKillScore", 499);
 		Engine.Frame ();
 		Assert.Equal (0, PlayerPrefs.GetInt ("MissionInt"));
-		PlayerPrefs.SetInt ("FileKillScore", 500);
+		PlayerPrefs.SetInt ("FileKillScore", 550);
 		Engine.Run (3 / 60f);
-		Assert.True (task.Missiondone);
-		Assert.Equal (0, PlayerPrefs.GetInt ("MissionInt"));
+		Assert.False (task.Missiondone);
+		Assert.Equal (1, PlayerPrefs.GetInt ("MissionInt"));
 	}
 
 	[Fact]
@@ -159,7 +175,7 @@ public class MissionTests : GameTest
 		clock.timer = Label ();
 		Engine.Frame ();
 		Assert.Equal ("01:00", clock.timer.text);
-		Engine.Run (2.05f);
+		Engine.Run (1.05f);
 		Assert.Equal ("00:59", clock.timer.text);
 	}
 }

@@ -24,12 +24,15 @@ public class RideTests : GameTest
 		Assert.Equal ("50 KM/H", bike.speedo.text);
 		brake.Brake ();
 		Engine.Run (1);
-		float braked = bike.speed;
-		Assert.InRange (braked, 70f, 99f);
+		Assert.InRange (bike.speed, 70f, 99f);
 		Assert.True (bike.transform.position.z > 1);
+		// One slow-down timer, which stops under 80; then one speed-up timer, every 5 seconds.
+		Engine.Run (4);
+		float braked = bike.speed;
+		Assert.InRange (braked, 79f, 80f);
 		brake.UPBrake ();
 		Engine.Run (1);
-		Assert.True (bike.speed > braked);
+		Assert.InRange (bike.speed, braked + 0.1f, braked + 0.2f);
 		Assert.NotEqual ("0", bike.Scoretxt.text);
 	}
 

@@ -13,15 +13,15 @@ public class ApplyDam : MonoBehaviour {
 	private FingerMoveCsharp dessound;
 
 	bool Magnetyes = true;
+	int startHealth;
 
 	public void ApplyDamage(int amount)
 	{
 		Healthbar.SetActive(true);
 
-		int startHealth = EnemyHealth;
 		EnemyHealth = EnemyHealth - amount;
-		// Ratio is against health before this hit, not a maximum: 100 health taking 40 damage
-		// gives 60/100 = 0.6.
+		// Ratio is against the health at Start: 100 health taking 40 then 20 damage gives 0.6
+		// then 0.4.
 		float valor = (float)EnemyHealth / (float)startHealth;
 		heathvalue.fillAmount = valor;
 
@@ -36,8 +36,9 @@ public class ApplyDam : MonoBehaviour {
 
 
 
-	public void start()
+	public void Start()
 	{
+		startHealth = EnemyHealth;
 	}
 
 	public void IncreaseDam(int f)

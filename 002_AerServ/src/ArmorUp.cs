@@ -171,9 +171,9 @@ public class ArmorUp : MonoBehaviour{
 			}
 			coinsval.text=coinvalue.ToString();
 			
-			// Only the coin total and status string are stored here, not the level under its own
-			// key.
+			// The coin total, the level that Start reads back and the status string are stored.
 			PlayerPrefs.SetInt("MainCoins",coinvalue);
+			PlayerPrefs.SetInt("ArmorGunLevelInt",Aglvl);
 			string Ag_Status=ShipLevel+"A"+Aglvl;
 			PlayerPrefs.SetString("AgPlaneStates",Ag_Status);
 

@@ -141,8 +141,8 @@ public class BikerChange : MonoBehaviour {
     }
     public void BuyBtn()
     {
-        // Strictly greater: having exactly the price is not enough to buy.
-        if (coinval > buyval)
+        // Having exactly the price is enough to buy.
+        if (coinval >= buyval)
         {
             int newbuy = coinval - buyval;
             coinval = newbuy;

@@ -22,7 +22,7 @@ public class Mission : MonoBehaviour {
 						sec--;
 				} else if (sec <= 0 && min >= 1) {
 						min--;
-						sec = 60;
+						sec = 59;
 				}
 		} else {
 						Debug.Log ("Game Over"); 

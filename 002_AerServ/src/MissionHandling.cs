@@ -55,7 +55,8 @@ public class MissionHandling : MonoBehaviour
 	
 	void LateUpdate ()
 	{
-		// After completion the popup image stays visible for about 5 seconds before hiding.
+		// After completion the popup image stays visible for about 5 seconds; then it and this
+		// object hide.
 		if (taskcomplete) {
 			
 			Timer +=Time.deltaTime;
@@ -65,6 +66,7 @@ public class MissionHandling : MonoBehaviour
 			taskcomplete =false;
 			image.SetActive (false);
 			Timer = 0f;
+			transform.gameObject.SetActive (false);
 		}
 		
 		
@@ -103,9 +105,6 @@ public class MissionHandling : MonoBehaviour
 				
 				taskcomplete = true;
 				image.SetActive (true);
-				// Disabling this object stops its LateUpdate, so the 5-second image timer above no
-				// longer advances on this object.
-				transform.gameObject.SetActive (false);
 		
 			
 			}

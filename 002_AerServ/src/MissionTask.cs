@@ -28,9 +28,9 @@ public class MissionTask : MonoBehaviour
 		missiontaskval = PlayerPrefs.GetInt("MissionInt");
 		if (Missionval == 1) {
 		
-			// Only an exact kill count of 500 advances the counter, and it does so on every frame
-			// while the count stays at 500.
-			if (Killcount == 500) {
+			// Reaching 500 kills advances the counter once while this object lives.
+			if (Killcount >= 500 && !execute) {
+				execute = true;
 				Debug.Log(Task2);
 				Debug.Log("Done");
 				missiontaskval +=1 ;

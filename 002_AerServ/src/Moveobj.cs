@@ -6,6 +6,7 @@ public class Moveobj : MonoBehaviour {
 	public float speed;
 	public string state;
 	float score;
+	string invoked;
 	public Text Scoretxt,speedo;
 	// Use this for initialization
 	void Start () {
@@ -17,12 +18,19 @@ public class Moveobj : MonoBehaviour {
 	void Update () {
 	// buttonstate writes this key: "Working" while the brake is held, "notWorking" when released.
 	state = PlayerPrefs.GetString ("Working");
+		// A change of state stops the other state's timer; each branch then starts its own once.
+		bool changed = state != invoked;
+		if (changed)
+			CancelInvoke ();
+		invoked = state;
 		if (state == "Working") {
-				InvokeRepeating ("DecSpeed", 0.02f, 0.01f);
+				if (changed)
+					InvokeRepeating ("DecSpeed", 0.02f, 0.01f);
 			transform.Translate (Vector3.forward * Time.deltaTime * speed);
 				}
 		else{
-			InvokeRepeating("IncSpeed",0.1f,5f);
+			if (changed)
+				InvokeRepeating("IncSpeed",0.1f,5f);
 			transform.Translate (Vector3.forward * Time.deltaTime * speed);
 		}
 		// Grows by 0.0003 per unit of speed each frame, so speed 200 adds 0.06 a frame.

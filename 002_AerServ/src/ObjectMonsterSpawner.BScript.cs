@@ -574,7 +574,7 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.00058f);
+                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
@@ -706,7 +706,7 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
                 abc.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.00062f);
+                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
                     abc.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");

@@ -29,10 +29,10 @@ public class ShootSideGuns : MonoBehaviour {
 		Debug.Log(Bikeint);
 		
 		// Each bike tier shifts the bullet index by 2: Bike3 at level 1 uses Bullet[3]. Bike
-		// numbers outside 1 to 10 leave index 0.
+		// numbers outside 1 to 10 leave index 0, as do Bike1's levels 0 and 1.
 		if(Bikeint == 1)
 		{
-			sidegunval = SideGunsLevel - 2;
+			sidegunval = Mathf.Clamp(SideGunsLevel - 2, 0, 8);
 		}
 		
 		

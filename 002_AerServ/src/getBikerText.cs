@@ -7,8 +7,9 @@ public class getBikerText : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		selectedbiker = PlayerPrefs.GetString ("SelectedBiker");
-		// Trim strips these characters from both ends, so "Biker 03" gives 3 and uses BikeMat[2].
-		int i = int.Parse(selectedbiker.Trim(new char[8] {'B','i','k','e','r',' ', '0', '0' }));
+		// TrimStart strips these characters from the front only, so "Biker 03" gives 3 and uses
+		// BikeMat[2], and "Biker 10" keeps its last zero.
+		int i = int.Parse(selectedbiker.TrimStart(new char[8] {'B','i','k','e','r',' ', '0', '0' }));
 		renderer.material = BikeMat [i - 1];
 	}
 	

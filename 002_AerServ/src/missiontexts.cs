@@ -15,7 +15,7 @@ public class missiontexts : MonoBehaviour
     private string Task2;
     /// <summary>
     /// Mission number, 1 to 50 in the Update table. Any other value matches no branch, so the
-    /// labels and statuses keep whatever they held before.
+    /// labels keep whatever they held before and no task counts as done.
     /// </summary>
     private int Mission = 1;
     public Text Award;
@@ -503,6 +503,9 @@ public class missiontexts : MonoBehaviour
           Mission++;
           PlayerPrefs.SetInt("MissionVal",Mission);
           MissionTitle.text = "Mission " + Mission;
+          // The statuses read were the finished mission's: a number past the table reads none.
+          Task1 = "False";
+          Task2 = "False";
       }
 
 	}

@@ -183,6 +183,7 @@ public void TurGunUPGrade(){
 				}
 			coinsval.text = coinvalue.ToString();
 						PlayerPrefs.SetInt("MainCoins", coinvalue);
+						PlayerPrefs.SetInt("TurretGunLevelInt", tglvl);
 
 								
 							print(ShipLevel+"check");
