@@ -22,7 +22,7 @@ public class ApplyDam : MonoBehaviour {
 		EnemyHealth = EnemyHealth - amount;
 		// Ratio is against the health at Start: 100 health taking 40 then 20 damage gives 0.6
 		// then 0.4.
-		float valor = (float)EnemyHealth / (float)startHealth;
+		float valor = (float)EnemyHealth / startHealth;
 		heathvalue.fillAmount = valor;
 
 		if(EnemyHealth <= 0)

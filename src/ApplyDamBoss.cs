@@ -40,7 +40,7 @@ public class ApplyDamBoss : MonoBehaviour {
 	{
 
 		EnemyHealth = EnemyHealth - amount;
-		float barFillAmount = (((float)this.EnemyHealth / (float)this.maxhealth));
+		float barFillAmount = (float)this.EnemyHealth / this.maxhealth;
 		Debug.Log(barFillAmount);
 		healthbar.fillAmount = barFillAmount;
 

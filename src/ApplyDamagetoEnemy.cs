@@ -9,14 +9,14 @@ public class ApplyDamagetoEnemy : MonoBehaviour {
 			ApplyDam apply = Col.GetComponent<ApplyDam>();
 			// Damage comes from this object's GUIText text; non-numeric text makes int.Parse
 			// throw.
-			apply.ApplyDamage(int.Parse(guiText.text.ToString()));
+			apply.ApplyDamage(int.Parse(guiText.text));
 			Destroy(gameObject);
 			
 		}
 		if(Col.gameObject.tag == "Boss")
 		{
 			ApplyDamBoss apply = Col.GetComponent<ApplyDamBoss>();
-			apply.ApplyDamage(int.Parse(gameObject.guiText.text.ToString()));
+			apply.ApplyDamage(int.Parse(gameObject.guiText.text));
 			Destroy(gameObject);
 		}
 	}

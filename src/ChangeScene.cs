@@ -57,7 +57,7 @@ public class ChangeScene : MonoBehaviour
 	{
 		// Amazon opens only when CanPlay holds exactly "yes"; any other value shows the message
 		// panel.
-		if (PlayerPrefs.GetString("CanPlay").ToString() == "yes")
+		if (PlayerPrefs.GetString("CanPlay") == "yes")
 		{
 			Loadingimg.SetActive(true);
 			// The loading image stays up for 1.5 seconds before the load. Invoke finds AmazonStart

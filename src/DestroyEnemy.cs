@@ -15,7 +15,7 @@ public class DestroyEnemy : MonoBehaviour
 	[NonSerialized]
 	public static bool Magnetyes = true;
 
-	public object _EnemyYesNo;
+	public string _EnemyYesNo;
 
 	public Text scoring;
 
@@ -44,7 +44,7 @@ public class DestroyEnemy : MonoBehaviour
 				// throws on the index.
 				int index = UnityEngine.Random.Range(0, Magnet.Length);
 				_EnemyYesNo = "Yes";
-				PlayerPrefs.SetString("EnemyYesNo", (string)_EnemyYesNo);
+				PlayerPrefs.SetString("EnemyYesNo", _EnemyYesNo);
 				UnityEngine.Object.Instantiate(Magnet[index], transform.position, Magnet[index].transform.rotation);
 				UnityEngine.Object.Destroy(gameObject);
 				UnityEngine.Object.Destroy(EnemyHealthBar);

@@ -169,7 +169,7 @@ public class FinalRe : MonoBehaviour
 			if (TotalScore < TargetValue)
 			{
 				newabc = TotalScore;
-				sub = (float)TargetValue - newabc;
+				sub = TargetValue - newabc;
 				dval = sub / 5000;
 				scvalue = 1 - dval;
 				Debug.Log($"{dval}");

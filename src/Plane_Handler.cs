@@ -29,7 +29,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	public void ArmourUP( string Name ,int b){
@@ -39,7 +39,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	public void MainGunUP(string Name , int b){
@@ -49,7 +49,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	public void SideGunUP(string Name , int b){
@@ -59,7 +59,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	/// <summary>
@@ -77,7 +77,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	/// <summary>
@@ -94,7 +94,7 @@ public class Plane_Handler : MonoBehaviour {
 										PlayerPrefs.SetInt ("MainCoins", k);
 										info.buy = true;
 										string json = JsonConvert.SerializeObject(bikedetails);
-										PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+										PlayerPrefs.SetString("Level_Rec_Json",json);
 										return true;
 								} else {
 										return false;
@@ -127,7 +127,7 @@ public class Plane_Handler : MonoBehaviour {
 			}
 		}
 		string json = JsonConvert.SerializeObject(bikedetails);
-		PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+		PlayerPrefs.SetString("Level_Rec_Json",json);
 	}
 
 	public List<Plane_Detail> Get_Plane_Detail_Selected_One(){
@@ -142,13 +142,13 @@ public class Plane_Handler : MonoBehaviour {
 	public bool GetState() {
 		string json = JsonConvert.SerializeObject(bikedetails);
 		if (!PlayerPrefs.HasKey("Level_Rec_Json")) {
-				PlayerPrefs.SetString("Level_Rec_Json",json.ToString());
+				PlayerPrefs.SetString("Level_Rec_Json",json);
 		}
 		string ab;
 		ab = PlayerPrefs.GetString ("Level_Rec_Json");
 		Debug.Log (ab);
 
-		bikedetails = (List<Plane_Detail>)(JsonConvert.DeserializeObject <List<Plane_Detail>>(ab));
+		bikedetails = JsonConvert.DeserializeObject <List<Plane_Detail>>(ab);
 		
 		return true;
 	}
@@ -158,7 +158,7 @@ public class Plane_Handler : MonoBehaviour {
 	/// </summary>
 	public void SaveState() {
 		string json = JsonConvert.SerializeObject(bikedetails);
-		Debug.Log (json.ToString ());
+		Debug.Log (json);
 	}
 
 	public void DeleteState() {

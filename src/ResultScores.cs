@@ -46,14 +46,14 @@ public class ResultScores : MonoBehaviour
         PlayerPrefs.SetInt("LevelName", levelvalue);
         Scrdtscore.text = DTScore.text;
         ScrCoinScore.text = Coinscore.text;
-        var lvlsgamecheck = double.Parse(LevelCheck.text.ToString());
-        var scrcoinscore = double.Parse(ScrCoinScore.text.ToString());
-        var scrscore = double.Parse(Scrdtscore.text.ToString());
+        var lvlsgamecheck = double.Parse(LevelCheck.text);
+        var scrcoinscore = double.Parse(ScrCoinScore.text);
+        var scrscore = double.Parse(Scrdtscore.text);
         // Each coin is worth 50 points: score 300 with 20 coins gives 1300.
         var total = scrscore + scrcoinscore * 50;
         TotalVal.text = total.ToString();
         Debug.Log(Coinscore);
-        var coinscore = int.Parse(Coinscore.text.ToString());
+        var coinscore = int.Parse(Coinscore.text);
         PlayerPrefs.SetInt("NCOINS", coinscore);
         if (total > levelStartValue){
             // The threshold grows 1.5 times per pass: 1000, 1500, 2250, 3375.
