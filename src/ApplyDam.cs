@@ -22,8 +22,7 @@ public class ApplyDam : MonoBehaviour {
 		EnemyHealth = EnemyHealth - amount;
 		// Ratio is against the health at Start: 100 health taking 40 then 20 damage gives 0.6
 		// then 0.4.
-		float valor = (float)EnemyHealth / startHealth;
-		heathvalue.fillAmount = valor;
+		heathvalue.fillAmount = (float)EnemyHealth / startHealth;
 
 		if(EnemyHealth <= 0)
 		{
@@ -50,7 +49,7 @@ public class ApplyDam : MonoBehaviour {
 	{
 		// Integer Random.Range excludes the upper bound, so every collectible index can be picked.
 		int Coinrand = Random.Range(0,Collectibles.Length);
-		GameObject LootDrop = Instantiate(Collectibles[Coinrand], transform.position, Collectibles[Coinrand].transform.rotation) as GameObject;
+		Instantiate(Collectibles[Coinrand], transform.position, Collectibles[Coinrand].transform.rotation);
 
 
 

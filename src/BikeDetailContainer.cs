@@ -134,19 +134,17 @@ public class BikeDetailContainer : MonoBehaviour {
 	}
 
 	public bool BuyThisShip(){
-		bool a;
-
-		a = OBJ.GetComponent<Plane_Handler> ().GetThatPlane (transform.name);
-		if (a == true) {
+		bool bought = OBJ.GetComponent<Plane_Handler> ().GetThatPlane (transform.name);
+		if (bought == true) {
 			UnityEngine.Debug.Log ("Plane Buy Done");
-		} else if(a == false) {
+		} else if(bought == false) {
 			UnityEngine.Debug.Log("Not Enough Money");
 		}
 		// Reloads coins after the purchase attempt so the display matches what was spent.
 		GetCoin = PlayerPrefs.GetInt ("MainCoins");
 		coinval.text = GetCoin.ToString ();
 		Start_Game ();
-		return a;
+		return bought;
 
 	}
 

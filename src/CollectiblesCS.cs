@@ -33,7 +33,6 @@ public class CollectiblesCS : MonoBehaviour {
         nm = PlayerPrefs.GetInt("MAGS");
         sp = PlayerPrefs.GetInt("SPD");
         lf = PlayerPrefs.GetInt("Life");
-        string sound = PlayerPrefs.GetString("Sound");
     }
 	void LateUpdate ()
     {

@@ -95,7 +95,6 @@ public class GameStart : MonoBehaviour
 		public IEnumerator DisplayLoad() {
 				AsyncOperation Async = Application.LoadLevelAsync (levels);
 				while (!Async.isDone) {
-						float percentload = (int)(Async.progress * 100);
 						// Each frame the scrollbar size tracks load progress from 0 to 1 until the
 						// scene finishes loading.
 						scrolly.size = Async.progress;

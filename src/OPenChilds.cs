@@ -16,7 +16,6 @@ public class OPenChilds : MonoBehaviour {
 	}
 
 	void OpennPanels(){
-		int nu = OpenPanels.Length;
 		// Opens only the first two panels, so OpenPanels needs at least two entries.
 		for (int i = 0; i <= 1; i++) {
 			OpenPanels[i].SetActive(true);

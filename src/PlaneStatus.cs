@@ -23,11 +23,6 @@ public class PlaneStatus : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		string Gun0 = PlayerPrefs.GetString ("PlaneState2");
-		string Gun1 = PlayerPrefs.GetString ("PlaneState3");
-		string SGun = PlayerPrefs.GetString ("PlaneState4");
-		string SSGun = PlayerPrefs.GetString ("PlaneState5");
-		string Armor = PlayerPrefs.GetString ("PlaneState6");
 		ShipLevel = PlayerPrefs.GetInt ("PlaneLevel");
 
 

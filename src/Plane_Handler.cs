@@ -144,11 +144,10 @@ public class Plane_Handler : MonoBehaviour {
 		if (!PlayerPrefs.HasKey("Level_Rec_Json")) {
 				PlayerPrefs.SetString("Level_Rec_Json",json);
 		}
-		string ab;
-		ab = PlayerPrefs.GetString ("Level_Rec_Json");
-		Debug.Log (ab);
+		string savedJson = PlayerPrefs.GetString ("Level_Rec_Json");
+		Debug.Log (savedJson);
 
-		bikedetails = JsonConvert.DeserializeObject <List<Plane_Detail>>(ab);
+		bikedetails = JsonConvert.DeserializeObject <List<Plane_Detail>>(savedJson);
 		
 		return true;
 	}
