@@ -4,14 +4,14 @@ using UnityEngine.UI;
 
 public class Attack : MonoBehaviour {
 	private Animator anim;
-	private Attack abc;
+	private Attack bikeAttack;
 	public Button btn;
 	public GameObject Bike;
 
 	void Start () {
 		// The coroutine runs on the Attack found on Bike, so the raycasts and animator use that
 		// bike's position.
-		abc = Bike.GetComponent<Attack> ();
+		bikeAttack = Bike.GetComponent<Attack> ();
 	}
 
 	public void AttackNow(){
@@ -19,7 +19,7 @@ public class Attack : MonoBehaviour {
 		btn = GetComponent<Button>();
 			btn.interactable = false;
 
-			abc.StartCoroutine ("CheckWayToAttack");
+			bikeAttack.StartCoroutine ("CheckWayToAttack");
 	}
 
 	IEnumerator CheckWayToAttack(){

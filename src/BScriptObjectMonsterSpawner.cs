@@ -14,7 +14,7 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
     public GameObject[] spawnPoints;
     GameObject currentPoint;
     public GameObject obstcl;
-    GameObject abc;
+    GameObject spawned;
     int index;
     public float timer = 0f;
     public float spawnRate;
@@ -82,204 +82,204 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             // SpawnMonster. AdditionFireEnemy needs at least as many entries as the highest index
             // used for the level. That is 1 entry for levels 5–7, 2 for 8–9, 3 for 10–14, 4 for
             // 15–19 and 5 for 20–24.
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 70.0f, 30.0f);
 
         }
         if (GetLevel == 6) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 25.0f);
 
         }
         if (GetLevel == 7) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 8) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 9) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 68.0f, 28.0f);
 
         }
         if (GetLevel == 10) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 11) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 12) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 13) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 14) {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
 
         }
         if (GetLevel == 15)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 28.0f);
         }
         if (GetLevel == 16)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 25.0f);
         }
         if (GetLevel == 17)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 25.0f);
         }
         if (GetLevel == 18)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 25.0f);
         }
         if (GetLevel == 19)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 60.0f, 25.0f);
         }
         if (GetLevel == 20)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            mylist5.Add(AdditionFireEnemy[4]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            fireEnemies.Add(AdditionFireEnemy[4]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
         if (GetLevel == 21)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            mylist5.Add(AdditionFireEnemy[4]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            fireEnemies.Add(AdditionFireEnemy[4]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
         if (GetLevel == 22)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            mylist5.Add(AdditionFireEnemy[4]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            fireEnemies.Add(AdditionFireEnemy[4]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
         if (GetLevel == 23)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            mylist5.Add(AdditionFireEnemy[4]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            fireEnemies.Add(AdditionFireEnemy[4]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
         if (GetLevel == 24)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
-            mylist5.Add(AdditionFireEnemy[4]);
-            FireEnemy = mylist5.ToArray();
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
+            fireEnemies.Add(AdditionFireEnemy[4]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
         // This single block covers every level from 25 upward.
         if (GetLevel >= 25)
         {
-            var mylist5 = FireEnemy.ToList();
-            mylist5.Add(AdditionFireEnemy[0]);
-            mylist5.Add(AdditionFireEnemy[1]);
-            mylist5.Add(AdditionFireEnemy[2]);
-            mylist5.Add(AdditionFireEnemy[3]);
+            var fireEnemies = FireEnemy.ToList();
+            fireEnemies.Add(AdditionFireEnemy[0]);
+            fireEnemies.Add(AdditionFireEnemy[1]);
+            fireEnemies.Add(AdditionFireEnemy[2]);
+            fireEnemies.Add(AdditionFireEnemy[3]);
             // At level 25 and above, index 5 is taken in place of index 4, so AdditionFireEnemy
             // must hold at least six entries.
-            mylist5.Add(AdditionFireEnemy[5]);
-            FireEnemy = mylist5.ToArray();
+            fireEnemies.Add(AdditionFireEnemy[5]);
+            FireEnemy = fireEnemies.ToArray();
             InvokeRepeating("IncreaseSpeed2", 50.0f, 25.0f);
         }
     }
@@ -375,8 +375,8 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
         {
             if (EnemyFire)
             {
-                abc = (GameObject)Instantiate(FireEnemy[UnityEngine.Random.Range(0, FireEnemy.Length)], currentPoint.transform.position, currentPoint.transform.rotation);
-                abc.transform.parent = currentPoint.transform;
+                spawned = (GameObject)Instantiate(FireEnemy[UnityEngine.Random.Range(0, FireEnemy.Length)], currentPoint.transform.position, currentPoint.transform.rotation);
+                spawned.transform.parent = currentPoint.transform;
                 // The fire request is cleared only when a fire enemy is actually instantiated. If
                 // the chosen point was inactive or full, the request stays pending for the next
                 // attempt.
@@ -384,8 +384,8 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             }
             else
             {
-                abc = (GameObject)Instantiate(monster[n], currentPoint.transform.position, currentPoint.transform.rotation);
-                abc.transform.parent = currentPoint.transform;
+                spawned = (GameObject)Instantiate(monster[n], currentPoint.transform.position, currentPoint.transform.rotation);
+                spawned.transform.parent = currentPoint.transform;
             }
             // Each spawned enemy, fire or normal, must carry EnemyMove. Levels 11 and up also need
             // ApplyDam, and many branches also need ChangeThisParent. If a component is absent,
@@ -396,17 +396,17 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0030f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0030f);
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0040f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0040f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment3");
                 }
             }
@@ -414,17 +414,17 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0040f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0040f);
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0040f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0040f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment3");
                 }
             }
@@ -432,7 +432,7 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0040f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0040f);
                     // From level 3 upward, a tier-1 spawn widens the pick to the whole monster
                     // array. A later SpwnerInc or SpwnerInc2 tick in LateUpdate can narrow it
                     // again to 3 or 4 until the timer passes 120.
@@ -441,12 +441,12 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment3");
                 }
             }
@@ -454,18 +454,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0040f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0040f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment3");
                 }
             }
@@ -473,18 +473,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0045f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0045f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0055f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0055f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0050f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0050f);
                     Debug.Log("Increment3");
                 }
             }
@@ -492,18 +492,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0045f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0045f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0055f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0055f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0055f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0055f);
                     Debug.Log("Increment3");
                 }
             }
@@ -511,18 +511,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0055f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0055f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0056f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0056f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0057f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0057f);
                     Debug.Log("Increment3");
                 }
             }
@@ -530,18 +530,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0055f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0055f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0057f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0057f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment3");
                 }
             }
@@ -549,18 +549,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0057f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0057f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0059f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0059f);
                     Debug.Log("Increment3");
                 }
             }
@@ -568,18 +568,18 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             {
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0057f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0057f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0059f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0059f);
                     Debug.Log("Increment3");
                 }
             }
@@ -588,69 +588,69 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
                 // The damage increase applies to every spawn on the level, whatever the tier. The
                 // amounts are 10 for levels 11–13, 15 for 14, 18 for 15–20, 20 for 21–22, and 50
                 // from 23 up.
-                abc.GetComponent<ApplyDam>().IncreaseDam(10);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(10);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 12)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(10);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(10);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0058f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0058f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 13)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(10);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(10);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
                     // Only in this branch is a missing ChangeThisParent tolerated. Any exception
                     // from the enable is swallowed and the spawn carries on to the log line.
                     try
                     {
-                        abc.GetComponent<ChangeThisParent>().enabled = true;
+                        spawned.GetComponent<ChangeThisParent>().enabled = true;
                     }
                     catch
                     {
@@ -660,275 +660,275 @@ public class BScriptObjectMonsterSpawner : MonoBehaviour {
             }
             if (GetLevel == 14)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(15);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(15);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 15)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0060f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0060f);
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 16)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 17)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0062f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0062f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 18)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 19)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 20)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(18);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(18);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 21)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(20);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(20);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 22)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(20);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(20);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0063f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0063f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 23)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(50);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(50);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0065f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0065f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
             if (GetLevel == 24)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(50);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(50);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0066f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0066f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }
 
             if (GetLevel >= 25)
             {
-                abc.GetComponent<ApplyDam>().IncreaseDam(50);
+                spawned.GetComponent<ApplyDam>().IncreaseDam(50);
                 if (enemyLevl == 1)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0064f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0064f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     monsterlength = monster.Length;
                     Debug.Log("Increment1");
                 }
                 else if (enemyLevl == 2)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0065f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0065f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment2");
                 }
                 else if (enemyLevl == 3)
                 {
-                    abc.GetComponent<EnemyMove>().IncSpeed(0.0066f);
-                    abc.GetComponent<ChangeThisParent>().enabled = true;
+                    spawned.GetComponent<EnemyMove>().IncSpeed(0.0066f);
+                    spawned.GetComponent<ChangeThisParent>().enabled = true;
                     Debug.Log("Increment3");
                 }
             }

@@ -8,7 +8,7 @@ public class ScriptObjectMonsterSpawner : MonoBehaviour {
 	public GameObject[] Lanes;
 
 	GameObject currentPoint;
-	GameObject abc;
+	GameObject spawned;
 	int index;
 	public float spawnRate;
 	public int health;
@@ -55,17 +55,17 @@ public class ScriptObjectMonsterSpawner : MonoBehaviour {
 
 		// A car spawns only when the randomly picked lane holds fewer than carlimit children.
 		if(Lanes[LaneIndex].transform.childCount < carlimit) {
-			abc = (GameObject)Instantiate(monster[monsterint], currentPoint.transform.position,currentPoint.transform.rotation );
-			abc.transform.parent = Lanes[LaneIndex].transform;
+			spawned = (GameObject)Instantiate(monster[monsterint], currentPoint.transform.position,currentPoint.transform.rotation );
+			spawned.transform.parent = Lanes[LaneIndex].transform;
 			// Speed depends on spawn point index 0 to 3. Any other index keeps the prefab's speed.
 			if (index == 0) {
-				abc.GetComponent<EnemyCarSpeed> ().speed = 200.0f;
+				spawned.GetComponent<EnemyCarSpeed> ().speed = 200.0f;
 			} else if (index == 1) {
-				abc.GetComponent<EnemyCarSpeed> ().speed = 300.0f;
+				spawned.GetComponent<EnemyCarSpeed> ().speed = 300.0f;
 			} else if (index == 2) {
-				abc.GetComponent<EnemyCarSpeed> ().speed = 250.0f;
+				spawned.GetComponent<EnemyCarSpeed> ().speed = 250.0f;
 			} else if (index == 3) {
-				abc.GetComponent<EnemyCarSpeed> ().speed = 350.0f;
+				spawned.GetComponent<EnemyCarSpeed> ().speed = 350.0f;
 			}
 		}
 		numclone++;
