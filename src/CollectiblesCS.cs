@@ -23,16 +23,16 @@ public class CollectiblesCS : MonoBehaviour {
     public GameObject magparts;
     public GameObject Speedparts;
     public AudioSource CoinsSound;
-    int nm;
-    int sp;
-    int lf;
+    int magnetLevel;
+    int speedLevel;
+    int lifeLevel;
 	void Start ()
     {
         AndroidAdMobBanner.instance.HideBanner();
         // Upgrade levels read once at start; each level adds 3 seconds to its power-up.
-        nm = PlayerPrefs.GetInt("MAGS");
-        sp = PlayerPrefs.GetInt("SPD");
-        lf = PlayerPrefs.GetInt("Life");
+        magnetLevel = PlayerPrefs.GetInt("MAGS");
+        speedLevel = PlayerPrefs.GetInt("SPD");
+        lifeLevel = PlayerPrefs.GetInt("Life");
     }
 	void LateUpdate ()
     {
@@ -113,7 +113,7 @@ public class CollectiblesCS : MonoBehaviour {
             MagnetCount += 1;
             PlayerPrefs.SetInt("MagnetCount", MagnetCount);
             // Magnet lasts 5 seconds plus 3 per level, e.g. level 2 gives 11 seconds.
-            MagTimer = 5 + nm * 3;
+            MagTimer = 5 + magnetLevel * 3;
             Debug.Log(MagTimer + "Magnettime");
             Destroy(collision.gameObject);
 
@@ -127,7 +127,7 @@ public class CollectiblesCS : MonoBehaviour {
             PlayerPrefs.SetInt("HeartCount", HeartCount);
             PlayerPrefs.SetString("Heart", "true");
             // Heart shield lasts 5 seconds plus 3 per "Life" level.
-            HeartTimer = 5 + lf * 3;
+            HeartTimer = 5 + lifeLevel * 3;
             Destroy(collision.gameObject);
 
             int ACHeart = PlayerPrefs.GetInt("AC_Heart");

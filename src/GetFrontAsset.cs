@@ -11,12 +11,12 @@ public class GetFrontAsset : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		RaycastHit hh;
-		Ray rr = new Ray (transform.position, Vector3.down);
+		RaycastHit downHit;
+		Ray downRay = new Ray (transform.position, Vector3.down);
 		// Casts straight down from this object. A car hit closer than 70 units triggers GoLeft.
-		if (Physics.Raycast (rr, out hh)) {
-						if (hh.transform.gameObject.tag == "car"&& hh.distance < 70) {
-								Debug.Log (hh.distance);
+		if (Physics.Raycast (downRay, out downHit)) {
+						if (downHit.transform.gameObject.tag == "car"&& downHit.distance < 70) {
+								Debug.Log (downHit.distance);
 								GoLeft ();
 						}
 				}

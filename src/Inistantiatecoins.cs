@@ -6,7 +6,7 @@ public class Inistantiatecoins : MonoBehaviour {
 
 	public GameObject[] Collectibles; 
 	public GameObject FinalResult;
-	int a;
+	int dropCount;
 	void Start () {
 		InvokeRepeating ("GoCoins", 0.25f, 0.15f);
 	}
@@ -18,14 +18,14 @@ public class Inistantiatecoins : MonoBehaviour {
 
 	public void GoCoins()
 	{	
-		a++;
-		Debug.Log (a);
+		dropCount++;
+		Debug.Log (dropCount);
 			// The upper bound is exclusive, so indices run 1 to 9 and Collectibles needs at least
 			// ten entries.
 			int K =  Random.Range(1,10);
 				Instantiate (Collectibles[K], transform.position, Quaternion.identity);
 		// The twelfth spawn ends the run, and the result shows three seconds later.
-		if(a >= 12)
+		if(dropCount >= 12)
 		{
 			CancelInvoke();
 			LevelClear();

@@ -38,9 +38,9 @@ public class Moveobj : MonoBehaviour {
 		Scoretxt.text = Mathf.CeilToInt (score).ToString();
 
 		// Shows half of speed, capped at 180: speed 300 shows 150 KM/H.
-		int su = Mathf.CeilToInt(speed /2);
-			if(su  >180){ su = 180;}
-		speedo.text = su.ToString() + " KM/H";
+		int shownSpeed = Mathf.CeilToInt(speed /2);
+			if(shownSpeed  >180){ shownSpeed = 180;}
+		speedo.text = shownSpeed.ToString() + " KM/H";
 	}
 
 	void IncSpeed(){
@@ -67,10 +67,10 @@ public class Moveobj : MonoBehaviour {
 		if (speed <= 5) {
 						yield break;
 				}
-		float speeddd = speed;
+		float savedSpeed = speed;
 		speed = speed - 2;
 		yield return new WaitForSeconds(0.8f);
-		speed = speeddd;
+		speed = savedSpeed;
 
 	}
 	public float GetSpeed(){

@@ -15,17 +15,17 @@ private float acceleration;
 				}
 
 		anim = GetComponent<Animator> ();
-		GameObject obje = GameObject.FindGameObjectWithTag("ply");
-		obj = obje.GetComponent<Moveobj> ();
+		GameObject player = GameObject.FindGameObjectWithTag("ply");
+		obj = player.GetComponent<Moveobj> ();
 	}
 
 	// Update is called once per frame
 	void Update () {
-		Vector3 cleft = transform.position;
+		Vector3 clamped = transform.position;
 				// Keeps x between leftclamp and rightclamp and pins y to 0.
-				cleft.x = Mathf.Clamp (cleft.x, leftclamp, rightclamp);
-		cleft.y = Mathf.Clamp (cleft.y, 0, 0);
-		transform.position = cleft;
+				clamped.x = Mathf.Clamp (clamped.x, leftclamp, rightclamp);
+		clamped.y = Mathf.Clamp (clamped.y, 0, 0);
+		transform.position = clamped;
 
 		Quaternion rotfinal = transform.rotation;
 
@@ -33,11 +33,11 @@ private float acceleration;
 		// Moves three units per unit of tilt each frame, opposite to the x acceleration. The clamp
 		// runs before this move.
 		transform.Translate (-Input.acceleration.x*3, 0, 0);
-		float xx = Input.acceleration.x;
+		float tilt = Input.acceleration.x;
 
 
 		// The parent leans by the raw tilt value.
-		transform.parent.transform.rotation = Quaternion.Euler (-xx, 0, xx);
+		transform.parent.transform.rotation = Quaternion.Euler (-tilt, 0, tilt);
 	}
 
 	void animateleft(){

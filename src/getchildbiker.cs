@@ -6,13 +6,13 @@ public class getchildbiker : MonoBehaviour {
 	public int Bikerint;
 	// Use this for initialization
 	void Start () {
-		string G = PlayerPrefs.GetString("SelectedBiker");
-		Debug.Log(G);
+		string selectedBiker = PlayerPrefs.GetString("SelectedBiker");
+		Debug.Log(selectedBiker);
 		// "Biker 4" parses as 4. Numbers 1, 4, 5, 7 and 9 use Biker1, and all others use Biker2.
-		int a = int.Parse(G.TrimStart(new char[6] {'B','i','k','e','r',' '}));
+		int bikerNumber = int.Parse(selectedBiker.TrimStart(new char[6] {'B','i','k','e','r',' '}));
 
 
-			if(a==1 || a==4 || a==5 ||a==7 || a==9)
+			if(bikerNumber==1 || bikerNumber==4 || bikerNumber==5 ||bikerNumber==7 || bikerNumber==9)
 		{
 			Biker1.SetActive(true);
 		}
